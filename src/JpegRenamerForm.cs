@@ -392,7 +392,7 @@ namespace JpegRenamer
         {
             // The new file stays in the same folder and keeps its original extension. Only the
             // middle part of the name is rebuilt.
-            NewFilePath = Path.GetDirectoryName(FilePath) + "\\" + prefix;
+            NewFilePath = Path.GetDirectoryName(FilePath) + Path.DirectorySeparatorChar + prefix;
 
             foreach (UserItemType itemType in itemTypes)
             {
