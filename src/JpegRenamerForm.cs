@@ -37,11 +37,32 @@ namespace JpegRenamer
         // 変換開始ボタン
         private void bStart_Click(object sender, EventArgs e)
         {
-            // The whole run happens on this worker thread, including every control update below.
-            // The UI thread stays free, so the cancel button can set _stopClicked while the loops
-            // are running.
+            // The run happens on this worker thread, and every control access in it goes through
+            // InvokeOnForm to the UI thread. The UI thread stays free, so the cancel button can set
+            // _stopClicked while the loops are running. The start button is disabled here, before
+            // the thread starts, so a second click cannot start a second run.
+            bStart.Enabled = false;
             Thread thread = new Thread(RenameFileThread);
             thread.Start();
+        }
+
+        // ワーカースレッドからのコントロール操作はUIスレッドで実行
+        // Once the window is closed its handle is gone, and the method runs on this thread, as for
+        // a form that was never shown.
+        void InvokeOnForm(MethodInvoker method)
+        {
+            if (InvokeRequired)
+            {
+                try
+                {
+                    Invoke(method);
+                    return;
+                }
+                catch (InvalidOperationException) when (!IsHandleCreated)
+                {
+                }
+            }
+            method();
         }
 
         /// <summary>
@@ -92,11 +113,14 @@ namespace JpegRenamer
             string reportString = "";
 
             // ボタンのEnable/Disableとプログレスバー表示位置の初期化
-            bStart.Enabled = false;
-            bCancel.Enabled = true;
-            _stopClicked = false;
-            progressBar.Value = 0;
-            lMessage.Text = "ファイル解析中";
+            InvokeOnForm(delegate
+            {
+                bStart.Enabled = false;
+                bCancel.Enabled = true;
+                _stopClicked = false;
+                progressBar.Value = 0;
+                lMessage.Text = "ファイル解析中";
+            });
 
             // 変換対象ファイル一覧作成
             //   元ファイル名
@@ -106,35 +130,52 @@ namespace JpegRenamer
             // Jpegファイル一覧作成
             _jpegItems.Clear();
             String[] files;
+            string folder = null;
+            InvokeOnForm(delegate
+            {
+                folder = tbFolder.Text;
+            });
             try
             {
-                files = Directory.GetFiles(tbFolder.Text);
+                files = Directory.GetFiles(folder);
             }
             catch (Exception)
             {
-                progressBar.Value = 0;
-                lMessage.Text = "入力フォルダを確認してください";
-                bStart.Enabled = true;
-                bCancel.Enabled = false;
+                InvokeOnForm(delegate
+                {
+                    progressBar.Value = 0;
+                    lMessage.Text = "入力フォルダを確認してください";
+                    bStart.Enabled = true;
+                    bCancel.Enabled = false;
+                });
                 return;
             }
             int count = files.Length;
-            progressBar.Maximum = count;
+            InvokeOnForm(delegate
+            {
+                progressBar.Maximum = count;
+            });
             for (int i = 0; i < count; i++)
             {
                 // Cancel is only checked between files, so a file being parsed or moved finishes
                 // first.
                 if (_stopClicked == true)
                 {
-                    progressBar.Value = 0;
-                    lMessage.Text = "中止しました";
-                    _jpegItems.Clear();
-                    // ボタンのEnable/Disable設定
-                    bStart.Enabled = true;
-                    bCancel.Enabled = false;
+                    InvokeOnForm(delegate
+                    {
+                        progressBar.Value = 0;
+                        lMessage.Text = "中止しました";
+                        _jpegItems.Clear();
+                        // ボタンのEnable/Disable設定
+                        bStart.Enabled = true;
+                        bCancel.Enabled = false;
+                    });
                     return;
                 }
-                progressBar.Value = i;
+                InvokeOnForm(delegate
+                {
+                    progressBar.Value = i;
+                });
                 try
                 {
                     JpegItem newItem = new JpegItem(files[i]);
@@ -150,11 +191,14 @@ namespace JpegRenamer
             if (_jpegItems.Count <= 0)
             {
                 reportString += "変換対象のファイルがありません。\n";
-                progressBar.Value = 0;
-                lMessage.Text = "変換対象のファイルがありません。";
-                // ボタンのEnable/Disable復帰
-                bStart.Enabled = true;
-                bCancel.Enabled = false;
+                InvokeOnForm(delegate
+                {
+                    progressBar.Value = 0;
+                    lMessage.Text = "変換対象のファイルがありません。";
+                    // ボタンのEnable/Disable復帰
+                    bStart.Enabled = true;
+                    bCancel.Enabled = false;
+                });
                 return;
             }
 
@@ -189,18 +233,39 @@ namespace JpegRenamer
             // The combo box index maps straight to the UserItemType value, so the Items order in
             // the designer must match the enum. If the typed text matches no item, the index is
             // -1, which hits no case and adds nothing.
-            userItemTypes[0] = (UserItemType)cbUserItem1.SelectedIndex;
-            userItemTypes[1] = (UserItemType)cbUserItem2.SelectedIndex;
-            userItemTypes[2] = (UserItemType)cbUserItem3.SelectedIndex;
-            userItemTypes[3] = (UserItemType)cbUserItem4.SelectedIndex;
+            InvokeOnForm(delegate
+            {
+                userItemTypes[0] = (UserItemType)cbUserItem1.SelectedIndex;
+                userItemTypes[1] = (UserItemType)cbUserItem2.SelectedIndex;
+                userItemTypes[2] = (UserItemType)cbUserItem3.SelectedIndex;
+                userItemTypes[3] = (UserItemType)cbUserItem4.SelectedIndex;
+            });
 
             int seqCounter = 1;
             int seqStep = 1;
 
-            // Convert.ToInt32 throws on empty or non-numeric text. Nothing on this thread catches
-            // it, so bad start or step input ends the process.
-            seqCounter = Convert.ToInt32(tbSeqTop.Text);
-            seqStep    = Convert.ToInt32(tbSeqStep.Text);
+            // Convert.ToInt32 throws on empty or non-numeric text. The run then ends with a
+            // message, like a missing folder, and no file is touched.
+            try
+            {
+                InvokeOnForm(delegate
+                {
+                    seqCounter = Convert.ToInt32(tbSeqTop.Text);
+                    seqStep    = Convert.ToInt32(tbSeqStep.Text);
+                });
+            }
+            catch (Exception)
+            {
+                InvokeOnForm(delegate
+                {
+                    progressBar.Value = 0;
+                    lMessage.Text = "連番開始値と増分を確認してください";
+                    bStart.Enabled = true;
+                    bCancel.Enabled = false;
+                });
+                _jpegItems.Clear();
+                return;
+            }
 
             reportString += "以下のファイル名変更を行います。\n";
             for (int i = 0; i < _jpegItems.Count; i++)
@@ -208,15 +273,21 @@ namespace JpegRenamer
                 // The sequence number counts by position after sorting, not by file. With start 1
                 // and step 5 the third file gets 1 + 5*2 = 11. A negative result still formats,
                 // with a minus sign, and widths D2 to D5 only pad: 123 stays "123" under D2.
-                _jpegItems[i].SetNewName(tbPrefix.Text, userItemTypes, seqCounter +  seqStep * i);
+                InvokeOnForm(delegate
+                {
+                    _jpegItems[i].SetNewName(tbPrefix.Text, userItemTypes, seqCounter +  seqStep * i);
+                });
                 reportString += Path.GetFileName(_jpegItems[i].FilePath) + " -> " + Path.GetFileName(_jpegItems[i].NewFilePath) + "\n";
             }
-            progressBar.Value = 0;
-            lMessage.Text = "";
+            InvokeOnForm(delegate
+            {
+                progressBar.Value = 0;
+                lMessage.Text = "";
 
-            // ボタンのEnable/Disable設定
-            bStart.Enabled = true;
-            bCancel.Enabled = false;
+                // ボタンのEnable/Disable設定
+                bStart.Enabled = true;
+                bCancel.Enabled = false;
+            });
 
             // チェック
             bool isRenameExecutable = true;
@@ -261,42 +332,54 @@ namespace JpegRenamer
                 }
             }
 
-            this._reportDialog.SetProperties(reportString, isRenameExecutable);
-            // ボタンのEnable/Disable設定
-            bStart.Enabled = false;
-            DialogResult dlgResult;
-            dlgResult = this._reportDialog.ShowDialog();
-            // ボタンのEnable/Disable設定
-            bStart.Enabled = true;
+            DialogResult dlgResult = DialogResult.None;
+            InvokeOnForm(delegate
+            {
+                this._reportDialog.SetProperties(reportString, isRenameExecutable);
+                // ボタンのEnable/Disable設定
+                bStart.Enabled = false;
+                dlgResult = this._reportDialog.ShowDialog();
+                // ボタンのEnable/Disable設定
+                bStart.Enabled = true;
+            });
 
             if (dlgResult != DialogResult.OK)
             {
                 return;
             }
 
-            // ボタンのEnable/Disable設定
-            bStart.Enabled = false;
-            bCancel.Enabled = true;
-            _stopClicked = false;
+            InvokeOnForm(delegate
+            {
+                // ボタンのEnable/Disable設定
+                bStart.Enabled = false;
+                bCancel.Enabled = true;
+                _stopClicked = false;
 
-            // 変換対象ファイル名変更
-            count = _jpegItems.Count;
-            progressBar.Value = 0;
-            progressBar.Maximum = count;
-            lMessage.Text = "ファイル名変換中";
+                // 変換対象ファイル名変更
+                count = _jpegItems.Count;
+                progressBar.Value = 0;
+                progressBar.Maximum = count;
+                lMessage.Text = "ファイル名変換中";
+            });
             for (int i = 0; i < count; i++)
             {
                 if (_stopClicked == true)
                 {
-                    progressBar.Value = 0;
-                    lMessage.Text = "中止しました";
-                    // ボタンのEnable/Disable復帰
-                    bStart.Enabled = true;
-                    bCancel.Enabled = false;
-                    _jpegItems.Clear();
+                    InvokeOnForm(delegate
+                    {
+                        progressBar.Value = 0;
+                        lMessage.Text = "中止しました";
+                        // ボタンのEnable/Disable復帰
+                        bStart.Enabled = true;
+                        bCancel.Enabled = false;
+                        _jpegItems.Clear();
+                    });
                     return;
                 }
-                progressBar.Value = i;
+                InvokeOnForm(delegate
+                {
+                    progressBar.Value = i;
+                });
                 try
                 {
                     // File.Move throws if the target already exists. The first failure stops the
@@ -305,21 +388,27 @@ namespace JpegRenamer
                 }
                 catch
                 {
-                    progressBar.Value = 0;
-                    lMessage.Text = "変換中に例外が発生しました";
-                    // ボタンのEnable/Disable復帰
-                    bStart.Enabled = true;
-                    bCancel.Enabled = false;
-                    _jpegItems.Clear();
+                    InvokeOnForm(delegate
+                    {
+                        progressBar.Value = 0;
+                        lMessage.Text = "変換中に例外が発生しました";
+                        // ボタンのEnable/Disable復帰
+                        bStart.Enabled = true;
+                        bCancel.Enabled = false;
+                        _jpegItems.Clear();
+                    });
                     return;
                 }
             }
-            progressBar.Value = 0;
-            lMessage.Text = "変換完了";
-            // ボタンのEnable/Disable復帰
-            bStart.Enabled = true;
-            bCancel.Enabled = false;
-            _jpegItems.Clear();
+            InvokeOnForm(delegate
+            {
+                progressBar.Value = 0;
+                lMessage.Text = "変換完了";
+                // ボタンのEnable/Disable復帰
+                bStart.Enabled = true;
+                bCancel.Enabled = false;
+                _jpegItems.Clear();
+            });
         }
 
         // 中止ボタン
@@ -350,42 +439,42 @@ namespace JpegRenamer
         {
             FilePath = filePath;
 
-            // The Bitmap is not disposed if an exception happens before Dispose, so the file
-            // handle stays open until the object is finalized.
-            Bitmap img = new Bitmap(FilePath);
-            int[] ids = img.PropertyIdList;
-            // 36867 is the EXIF DateTimeOriginal tag. When it is missing, the shot time falls back
-            // to DateTime(0), so these files sort before all dated ones and get year "0001", month
-            // "01" and day "01".
-            int index = Array.IndexOf(ids, 36867);
-            if (index == -1)
+            // The Bitmap and its file handle are released even when parsing throws.
+            using (Bitmap img = new Bitmap(FilePath))
             {
-                ShotDateTime = new DateTime(0);
-                ShotDateTimeStrs = new string[6];
-                ShotDateTimeStrs[0] = (ShotDateTime.Year).ToString("D4");
-                ShotDateTimeStrs[1] = (ShotDateTime.Month).ToString("D2");
-                ShotDateTimeStrs[2] = (ShotDateTime.Day).ToString("D2");
-                ShotDateTimeStrs[3] = (ShotDateTime.Hour).ToString("D2");
-                ShotDateTimeStrs[4] = (ShotDateTime.Minute).ToString("D2");
-                ShotDateTimeStrs[5] = (ShotDateTime.Second).ToString("D2");
+                int[] ids = img.PropertyIdList;
+                // 36867 is the EXIF DateTimeOriginal tag. When it is missing, the shot time falls back
+                // to DateTime(0), so these files sort before all dated ones and get year "0001", month
+                // "01" and day "01".
+                int index = Array.IndexOf(ids, 36867);
+                if (index == -1)
+                {
+                    ShotDateTime = new DateTime(0);
+                    ShotDateTimeStrs = new string[6];
+                    ShotDateTimeStrs[0] = (ShotDateTime.Year).ToString("D4");
+                    ShotDateTimeStrs[1] = (ShotDateTime.Month).ToString("D2");
+                    ShotDateTimeStrs[2] = (ShotDateTime.Day).ToString("D2");
+                    ShotDateTimeStrs[3] = (ShotDateTime.Hour).ToString("D2");
+                    ShotDateTimeStrs[4] = (ShotDateTime.Minute).ToString("D2");
+                    ShotDateTimeStrs[5] = (ShotDateTime.Second).ToString("D2");
+                }
+                else
+                {
+                    PropertyItem pi = img.PropertyItems[index];
+                    // Reads only the first 19 bytes of the EXIF value, "YYYY:MM:DD HH:MM:SS".
+                    // Splitting on ':', ' ' and '/' gives six parts, year first, and these feed the
+                    // DateTime below. A shorter value throws here, and the caller then reports the
+                    // file as not a JPEG.
+                    string shotDateTime = System.Text.Encoding.ASCII.GetString(pi.Value, 0, 19);
+                    ShotDateTimeStrs = shotDateTime.Split(new char[] { ':', ' ', '/' });
+                    ShotDateTime = new DateTime(Convert.ToInt32(ShotDateTimeStrs[0]),
+                                             Convert.ToInt32(ShotDateTimeStrs[1]),
+                                             Convert.ToInt32(ShotDateTimeStrs[2]),
+                                             Convert.ToInt32(ShotDateTimeStrs[3]),
+                                             Convert.ToInt32(ShotDateTimeStrs[4]),
+                                             Convert.ToInt32(ShotDateTimeStrs[5]));
+                }
             }
-            else
-            {
-                PropertyItem pi = img.PropertyItems[index];
-                // Reads only the first 19 bytes of the EXIF value, "YYYY:MM:DD HH:MM:SS".
-                // Splitting on ':', ' ' and '/' gives six parts, year first, and these feed the
-                // DateTime below. A shorter value throws here, and the caller then reports the
-                // file as not a JPEG.
-                string shotDateTime = System.Text.Encoding.ASCII.GetString(pi.Value, 0, 19);
-                ShotDateTimeStrs = shotDateTime.Split(new char[] { ':', ' ', '/' });
-                ShotDateTime = new DateTime(Convert.ToInt32(ShotDateTimeStrs[0]),
-                                         Convert.ToInt32(ShotDateTimeStrs[1]),
-                                         Convert.ToInt32(ShotDateTimeStrs[2]),
-                                         Convert.ToInt32(ShotDateTimeStrs[3]),
-                                         Convert.ToInt32(ShotDateTimeStrs[4]),
-                                         Convert.ToInt32(ShotDateTimeStrs[5]));
-            }
-            img.Dispose();
         }
 
         public void SetNewName(string prefix, UserItemType[] itemTypes, int seqNo)

@@ -162,8 +162,13 @@ namespace JpegRenamer.Tests
             Assert.Null(Run("bOK"));
             Assert.Equal("変換対象のファイルがありません。", Message());
 
-            // A non-JPEG file already holds the name planned for b.jpg, so its move fails.
             Find<TextBox>(_form, "tbFolder").Text = _folder;
+            Find<TextBox>(_form, "tbSeqStep").Text = "x";
+            Assert.Null(Run("bOK"));
+            Assert.Equal("連番開始値と増分を確認してください", Message());
+            Find<TextBox>(_form, "tbSeqStep").Text = "1";
+
+            // A non-JPEG file already holds the name planned for b.jpg, so its move fails.
             File.WriteAllText(Path.Combine(_folder, "IMG1212002.jpg"), "not a picture");
             SetParts(UserItemType.Year, UserItemType.Month, UserItemType.SeqNo3Chars);
             Run("bOK");
@@ -180,10 +185,14 @@ namespace JpegRenamer.Tests
             }
             string[] before = Names();
             SetParts(UserItemType.SeqNo5Chars);
+            Button start = Find<Button>(_form, "bStart");
+            _form.Show();
 
-            Click("bStart");
+            // The click disables the start button at once, so a second click starts no second run.
+            start.PerformClick();
+            Assert.False(start.Enabled);
             WaitWhile(() => Message() != "ファイル解析中");
-            Click("bCancel");
+            Find<Button>(_form, "bCancel").PerformClick();
             WaitWhile(() => Message() == "ファイル解析中");
 
             Assert.Equal("中止しました", Message());
@@ -191,18 +200,14 @@ namespace JpegRenamer.Tests
             Assert.Equal(before, Names());
         }
 
-        // Raises the button's own OnClick on a hidden form. PerformClick needs a shown form, and
-        // under Mono a shown form's painting races with the worker thread's control updates.
-        void Click(string button)
-        {
-            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Button>(_form, button), new object[] { EventArgs.Empty });
-        }
-
+        // Keeps the shown window's messages flowing, as the worker thread updates the controls
+        // through them.
         static void WaitWhile(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
             while (condition() && DateTime.Now < end)
             {
+                Application.DoEvents();
                 Thread.Sleep(1);
             }
         }
