@@ -267,16 +267,18 @@ namespace JpegRenamer
                 return;
             }
 
+            string prefix = null;
+            InvokeOnForm(delegate
+            {
+                prefix = tbPrefix.Text;
+            });
             reportString += "以下のファイル名変更を行います。\n";
             for (int i = 0; i < _jpegItems.Count; i++)
             {
                 // The sequence number counts by position after sorting, not by file. With start 1
                 // and step 5 the third file gets 1 + 5*2 = 11. A negative result still formats,
                 // with a minus sign, and widths D2 to D5 only pad: 123 stays "123" under D2.
-                InvokeOnForm(delegate
-                {
-                    _jpegItems[i].SetNewName(tbPrefix.Text, userItemTypes, seqCounter +  seqStep * i);
-                });
+                _jpegItems[i].SetNewName(prefix, userItemTypes, seqCounter +  seqStep * i);
                 reportString += Path.GetFileName(_jpegItems[i].FilePath) + " -> " + Path.GetFileName(_jpegItems[i].NewFilePath) + "\n";
             }
             InvokeOnForm(delegate
