@@ -453,12 +453,12 @@ namespace JpegRenamer
                 {
                     ShotDateTime = new DateTime(0);
                     ShotDateTimeStrs = new string[6];
-                    ShotDateTimeStrs[0] = (ShotDateTime.Year).ToString("D4");
-                    ShotDateTimeStrs[1] = (ShotDateTime.Month).ToString("D2");
-                    ShotDateTimeStrs[2] = (ShotDateTime.Day).ToString("D2");
-                    ShotDateTimeStrs[3] = (ShotDateTime.Hour).ToString("D2");
-                    ShotDateTimeStrs[4] = (ShotDateTime.Minute).ToString("D2");
-                    ShotDateTimeStrs[5] = (ShotDateTime.Second).ToString("D2");
+                    ShotDateTimeStrs[0] = ShotDateTime.Year.ToString("D4");
+                    ShotDateTimeStrs[1] = ShotDateTime.Month.ToString("D2");
+                    ShotDateTimeStrs[2] = ShotDateTime.Day.ToString("D2");
+                    ShotDateTimeStrs[3] = ShotDateTime.Hour.ToString("D2");
+                    ShotDateTimeStrs[4] = ShotDateTime.Minute.ToString("D2");
+                    ShotDateTimeStrs[5] = ShotDateTime.Second.ToString("D2");
                 }
                 else
                 {
@@ -467,7 +467,7 @@ namespace JpegRenamer
                     // Splitting on ':', ' ' and '/' gives six parts, year first, and these feed the
                     // DateTime below. A shorter value throws here, and the caller then reports the
                     // file as not a JPEG.
-                    string shotDateTime = System.Text.Encoding.ASCII.GetString(pi.Value, 0, 19);
+                    string shotDateTime = Encoding.ASCII.GetString(pi.Value, 0, 19);
                     ShotDateTimeStrs = shotDateTime.Split(new char[] { ':', ' ', '/' });
                     ShotDateTime = new DateTime(Convert.ToInt32(ShotDateTimeStrs[0]),
                                              Convert.ToInt32(ShotDateTimeStrs[1]),
